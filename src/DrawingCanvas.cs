@@ -1,0 +1,54 @@
+using System;
+using System.Windows.Forms;
+using System.Drawing;
+using System.Drawing.Imaging;
+using BELMETO;
+
+namespace BELMETO
+{
+    class DrawingCanvas : Panel
+    {
+        private Panel Draw;
+        public DrawingCanvas()
+        {
+            InitializeComponent();
+            Draw.Dock = DockStyle.Fill;
+        }
+        public void ScalePicture(double MinX, double MinY, double MaxX, double MaxY)
+        {
+            RectangleF NormRect = new RectangleF(Convert.ToSingle(MinX), Convert.ToSingle(MinY), Convert.ToSingle(MaxX), Convert.ToSingle(MaxY));
+            Graphics G = CreateGraphics();
+            PointF[] Ptr = { new PointF(Left, Top), new PointF(Right, Top), new PointF(Left, Bottom) };
+            Ptr[0].Y = Bottom;
+            Ptr[1].Y = Bottom;
+            Ptr[2].Y = Top;
+            float RatAsp = (float)Width / Height;
+            float OldWidth = NormRect.Width;
+            float OldHeight = NormRect.Height;
+            if (Width > Height)
+            {
+                NormRect.Width = NormRect.Height * RatAsp;
+            }
+            else
+            {
+                NormRect.Height = NormRect.Width / RatAsp;
+            }
+            NormRect.X = NormRect.X - NormRect.Width / 2 + OldWidth / 4;
+            NormRect.Y = NormRect.Y - NormRect.Height / 2 + OldHeight / 4;
+            Pen RedPen = new Pen(Color.Blue);
+            G.DrawLine(RedPen, Width / 2, 0, Width / 2, Height);
+            G.DrawLine(RedPen, 0, Height / 2, Width, Height / 2);
+            G.Transform = new System.Drawing.Drawing2D.Matrix(NormRect, Ptr);
+        }
+        private void InitializeComponent()
+        {
+            this.Draw = new System.Windows.Forms.Panel();
+            this.SuspendLayout();
+            this.Draw.Location = new System.Drawing.Point(0, 0);
+            this.Draw.Name = "Draw";
+            this.Draw.Size = new System.Drawing.Size(200, 100);
+            this.Draw.TabIndex = 0;
+            this.ResumeLayout(false);
+        }
+    }
+}
