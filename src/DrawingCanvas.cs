@@ -9,6 +9,7 @@ namespace BELMETO
     class DrawingCanvas : Panel
     {
         private Panel Draw;
+        private System.Drawing.Drawing2D.Matrix PictureScale = new System.Drawing.Drawing2D.Matrix();
         public DrawingCanvas()
         {
             InitializeComponent();
@@ -16,7 +17,7 @@ namespace BELMETO
         }
         public void ScalePicture(double MinX, double MinY, double MaxX, double MaxY)
         {
-            RectangleF NormRect = new RectangleF(Convert.ToSingle(MinX), Convert.ToSingle(MinY), Convert.ToSingle(MaxX), Convert.ToSingle(MaxY));
+            RectangleF NormRect = new RectangleF(Convert.ToSingle(MinX), Convert.ToSingle(MinY), Convert.ToSingle(MaxX - MinX), Convert.ToSingle(MaxY - MinY));
             Graphics G = CreateGraphics();
             PointF[] Ptr = { new PointF(Left, Top), new PointF(Right, Top), new PointF(Left, Bottom) };
             Ptr[0].Y = Bottom;
@@ -33,12 +34,19 @@ namespace BELMETO
             {
                 NormRect.Height = NormRect.Width / RatAsp;
             }
-            NormRect.X = NormRect.X - NormRect.Width / 2 + OldWidth / 4;
-            NormRect.Y = NormRect.Y - NormRect.Height / 2 + OldHeight / 4;
+            NormRect.X = NormRect.X - NormRect.Width / 2 + OldWidth / 2;
+            NormRect.Y = NormRect.Y - NormRect.Height / 2 + OldHeight / 2;
             Pen RedPen = new Pen(Color.Blue);
             G.DrawLine(RedPen, Width / 2, 0, Width / 2, Height);
             G.DrawLine(RedPen, 0, Height / 2, Width, Height / 2);
             G.Transform = new System.Drawing.Drawing2D.Matrix(NormRect, Ptr);
+            G.TranslateTransform(-Left, -Top, System.Drawing.Drawing2D.MatrixOrder.Append);
+            PictureScale = G.Transform;
+        }
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            e.Graphics.Transform = PictureScale;
+            base.OnPaint(e);
         }
         private void InitializeComponent()
         {
