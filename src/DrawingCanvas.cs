@@ -36,9 +36,9 @@ namespace BELMETO
             }
             NormRect.X = NormRect.X - NormRect.Width / 2 + OldWidth / 2;
             NormRect.Y = NormRect.Y - NormRect.Height / 2 + OldHeight / 2;
-            Pen RedPen = new Pen(Color.Blue);
-            G.DrawLine(RedPen, Width / 2, 0, Width / 2, Height);
-            G.DrawLine(RedPen, 0, Height / 2, Width, Height / 2);
+            Pen BluePen = new Pen(Color.Blue);
+            G.DrawLine(BluePen, Width / 2, 0, Width / 2, Height);
+            G.DrawLine(BluePen, 0, Height / 2, Width, Height / 2);
             G.Transform = new System.Drawing.Drawing2D.Matrix(NormRect, Ptr);
             G.TranslateTransform(-Left, -Top, System.Drawing.Drawing2D.MatrixOrder.Append);
             PictureScale = G.Transform;
