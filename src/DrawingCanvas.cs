@@ -23,16 +23,16 @@ namespace BELMETO
             Ptr[0].Y = Bottom;
             Ptr[1].Y = Bottom;
             Ptr[2].Y = Top;
-            float RatAsp = (float)Width / Height;
+            float AspectRatio = (float)Width / Height;
             float OldWidth = NormRect.Width;
             float OldHeight = NormRect.Height;
             if (Width > Height)
             {
-                NormRect.Width = NormRect.Height * RatAsp;
+                NormRect.Width = NormRect.Height * AspectRatio;
             }
             else
             {
-                NormRect.Height = NormRect.Width / RatAsp;
+                NormRect.Height = NormRect.Width / AspectRatio;
             }
             NormRect.X = NormRect.X - NormRect.Width / 2 + OldWidth / 2;
             NormRect.Y = NormRect.Y - NormRect.Height / 2 + OldHeight / 2;
