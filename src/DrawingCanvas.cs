@@ -19,10 +19,10 @@ namespace BELMETO
         {
             RectangleF NormRect = new RectangleF(Convert.ToSingle(MinX), Convert.ToSingle(MinY), Convert.ToSingle(MaxX - MinX), Convert.ToSingle(MaxY - MinY));
             Graphics G = CreateGraphics();
-            PointF[] Ptr = { new PointF(Left, Top), new PointF(Right, Top), new PointF(Left, Bottom) };
-            Ptr[0].Y = Bottom;
-            Ptr[1].Y = Bottom;
-            Ptr[2].Y = Top;
+            PointF[] Corners = { new PointF(Left, Top), new PointF(Right, Top), new PointF(Left, Bottom) };
+            Corners[0].Y = Bottom;
+            Corners[1].Y = Bottom;
+            Corners[2].Y = Top;
             float AspectRatio = (float)Width / Height;
             float OldWidth = NormRect.Width;
             float OldHeight = NormRect.Height;
@@ -39,7 +39,7 @@ namespace BELMETO
             Pen BluePen = new Pen(Color.Blue);
             G.DrawLine(BluePen, Width / 2, 0, Width / 2, Height);
             G.DrawLine(BluePen, 0, Height / 2, Width, Height / 2);
-            G.Transform = new System.Drawing.Drawing2D.Matrix(NormRect, Ptr);
+            G.Transform = new System.Drawing.Drawing2D.Matrix(NormRect, Corners);
             G.TranslateTransform(-Left, -Top, System.Drawing.Drawing2D.MatrixOrder.Append);
             PictureScale = G.Transform;
         }
